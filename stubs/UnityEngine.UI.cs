@@ -1,0 +1,8 @@
+// A plain stand-in for Unity's UI.
+namespace UnityEngine.UI;
+
+public class Text : Component
+{
+	public string text;
+	public int fontSize;
+}
