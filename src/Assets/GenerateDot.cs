@@ -63,8 +63,8 @@ public class GenerateDot : MonoBehaviour {
 	{
 		int minRange = Random.Range(5, 20);
 		int maxRange = Random.Range(1, 10);
-		minWaitTime = minWaitTime + minRange;
-		maxWaitTime = maxWaitTime + minRange - maxRange;
+		minWaitTime = System.Math.Max(0, minWaitTime - minRange);
+		maxWaitTime = System.Math.Max(0, maxWaitTime - minRange + maxRange);
 	}
 	
 }
