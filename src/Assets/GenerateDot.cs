@@ -50,12 +50,10 @@ public class GenerateDot : MonoBehaviour {
 	
 	public Vector3 generateCoord()
 	{
-		Vector3 position = Camera.main.ScreenToWorldPoint(new Vector3(
+		return Camera.main.ScreenToWorldPoint(new Vector3(
 			Random.Range(10, Screen.width-10), 
 			Random.Range(10, Screen.height-10), 
 			2));
-
-			return position;
 	}
 	
 	
